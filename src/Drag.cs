@@ -756,8 +756,7 @@ public class Drag : MonoBehaviour
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
-                    // 50 here, where the other blocks restore Sort.
-                    gameObject.GetComponent<tk2dSprite>().SortingOrder = 50;
+                    gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
                 if (gameObject.transform.name == "Drill" && GameManager.Instance.Drill1 == true)

@@ -36,6 +36,7 @@ public class ExitDialog : MonoBehaviour {
     private void BtnRate()
     {
         GameManager.Instance.b_ExitDialogEnable = false;
+        TsAdsManager.RateUs();
         iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(10f, 0f, 0f), "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", gameObject));
     }
 }

@@ -129,6 +129,8 @@ public class Final : MonoBehaviour {
     void reSet()
     {
         GameManager.Instance.Drill1 = false;
+        GameManager.Instance.Drill2 = false;
+        GameManager.Instance.Drill3 = false;
         GameManager.Instance.Weld1 = false;
         GameManager.Instance.Weld2 = false;
         GameManager.Instance.Weld3 = false;
