@@ -5,7 +5,7 @@ using UnityEngine;
 /// item: the arrow points at the spot that DragFront.OnMouseUp uses for it and, for a tool, its
 /// GameManager flag is set.
 /// </summary>
-public class FrontSide : MonoBehaviour
+public class FrontSide : RepairLevel
 {
 	/// <summary>
 	/// Where the tools that serve several steps start. Such a tool is put back here before its
@@ -17,15 +17,6 @@ public class FrontSide : MonoBehaviour
 	{
 		hammerPos = GameObject.Find("Hammer").transform.localPosition;
 		drillPos = GameObject.Find("Drill").transform.localPosition;
-	}
-
-	/// <summary>
-	/// Moves the arrow to (x, y) in its parent's space and shows it.
-	/// </summary>
-	public void downArrow(float x, float y)
-	{
-		GameObject.Find("Arrow").transform.localPosition = new Vector3(x, y, 0f);
-		GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 	}
 
 	public void Welding1M()
@@ -117,7 +108,7 @@ public class FrontSide : MonoBehaviour
 	/// </summary>
 	public void Hammer3W()
 	{
-		iTween.MoveTo(GameObject.Find("NextBtn"), iTween.Hash("x", 3.9f, "y", -2.3f, "time", 1.0f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic));
+		NextBtn();
 	}
 
 	void next()

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Runs the side panel level. Each snap in Drag calls one step method here, which readies the next
 /// item: the arrow points at its spot in the tray and, for a tool, its GameManager flag is set.
 /// </summary>
-public class SideParts : MonoBehaviour
+public class SideParts : RepairLevel
 {
 	/// <summary>
 	/// Where the tools start. A tool that serves another step is put back here before its Drag is
@@ -17,15 +17,6 @@ public class SideParts : MonoBehaviour
 		hammerPos = GameObject.Find("Hammer").transform.localPosition;
 		weldPos = GameObject.Find("Weld").transform.localPosition;
 		drillPos = GameObject.Find("Drill").transform.localPosition;
-	}
-
-	/// <summary>
-	/// Moves the arrow to (x, y) in its parent's space and shows it.
-	/// </summary>
-	public void downArrow(float x, float y)
-	{
-		GameObject.Find("Arrow").transform.localPosition = new Vector3(x, y, 0f);
-		GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 	}
 
 	public void Hammer1M()
@@ -144,7 +135,7 @@ public class SideParts : MonoBehaviour
 	/// </summary>
 	public void Drill3W()
 	{
-		iTween.MoveTo(GameObject.Find("NextBtn"), iTween.Hash("x", 3.9f, "y", -2.3f, "time", 1.0f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic));
+		NextBtn();
 	}
 
 	void next()
