@@ -8,15 +8,19 @@ using UnityEngine;
 public class FrontSide : RepairLevel
 {
 	/// <summary>
-	/// Where the tools that serve several steps start. Such a tool is put back here before its
-	/// DragFront is added again, so that DragFront's Start takes this spot as Pos.
+	/// Where the tools that serve several steps start, and their sorting orders. Such a tool is put
+	/// back here before its DragFront is added again, so that DragFront's Start takes this spot as
+	/// Pos and this order as Sort, not the 50 that the tool kept from its last drag.
 	/// </summary>
 	Vector3 hammerPos, drillPos;
+	int hammerSort, drillSort;
 
 	void Start()
 	{
 		hammerPos = GameObject.Find("Hammer").transform.localPosition;
 		drillPos = GameObject.Find("Drill").transform.localPosition;
+		hammerSort = GameObject.Find("Hammer").GetComponent<tk2dSprite>().SortingOrder;
+		drillSort = GameObject.Find("Drill").GetComponent<tk2dSprite>().SortingOrder;
 	}
 
 	public void Welding1M()
@@ -48,7 +52,7 @@ public class FrontSide : RepairLevel
 
 	public void Hammer2M()
 	{
-		ready("Hammer", hammerPos);
+		ready("Hammer", hammerPos, hammerSort);
 		GameManager.Instance.SideHammer2 = true;
 		downArrow(-3.412106f, 1.035656f);
 	}
@@ -86,7 +90,7 @@ public class FrontSide : RepairLevel
 
 	public void Drill2M()
 	{
-		ready("Drill", drillPos);
+		ready("Drill", drillPos, drillSort);
 		GameManager.Instance.SideDrill2 = true;
 		downArrow(-3.277478f, 0.7332633f);
 	}
@@ -98,7 +102,7 @@ public class FrontSide : RepairLevel
 
 	public void Hammer3M()
 	{
-		ready("Hammer", hammerPos);
+		ready("Hammer", hammerPos, hammerSort);
 		GameManager.Instance.SideHammer3 = true;
 		downArrow(-3.465957f, 1.052153f);
 	}
@@ -117,13 +121,14 @@ public class FrontSide : RepairLevel
 	}
 
 	/// <summary>
-	/// Puts a tool that lost its DragFront when it snapped back at its start and gives it a new
-	/// one, with a BoxCollider where the tool has none (the Drill kept its own). Called while the
-	/// tool lies idle.
+	/// Puts a tool that lost its DragFront when it snapped back at its start and order and gives it
+	/// a new one, with a BoxCollider where the tool has none (the Drill kept its own). Called while
+	/// the tool lies idle.
 	/// </summary>
-	void ready(string tool, Vector3 pos)
+	void ready(string tool, Vector3 pos, int sort)
 	{
 		GameObject.Find(tool).transform.localPosition = pos;
+		GameObject.Find(tool).GetComponent<tk2dSprite>().SortingOrder = sort;
 		GameObject.Find(tool).AddComponent<DragFront>();
 	}
 }

@@ -7,16 +7,21 @@ using UnityEngine;
 public class SideParts : RepairLevel
 {
 	/// <summary>
-	/// Where the tools start. A tool that serves another step is put back here before its Drag is
-	/// added again, so that Drag's Start takes this spot as Pos.
+	/// Where the tools start, and their sorting orders. A tool that serves another step is put back
+	/// here before its Drag is added again, so that Drag's Start takes this spot as Pos and this
+	/// order as Sort, not the 50 that the tool kept from its last drag.
 	/// </summary>
 	Vector3 hammerPos, weldPos, drillPos;
+	int hammerSort, weldSort, drillSort;
 
 	void Start()
 	{
 		hammerPos = GameObject.Find("Hammer").transform.localPosition;
 		weldPos = GameObject.Find("Weld").transform.localPosition;
 		drillPos = GameObject.Find("Drill").transform.localPosition;
+		hammerSort = GameObject.Find("Hammer").GetComponent<tk2dSprite>().SortingOrder;
+		weldSort = GameObject.Find("Weld").GetComponent<tk2dSprite>().SortingOrder;
+		drillSort = GameObject.Find("Drill").GetComponent<tk2dSprite>().SortingOrder;
 	}
 
 	public void Hammer1M()
@@ -32,7 +37,7 @@ public class SideParts : RepairLevel
 
 	public void Hammer2M()
 	{
-		ready("Hammer", hammerPos);
+		ready("Hammer", hammerPos, hammerSort);
 		GameManager.Instance.Hammer2 = true;
 		downArrow(-3.633913f, 0.9922412f);
 	}
@@ -59,7 +64,7 @@ public class SideParts : RepairLevel
 
 	void Weld2M()
 	{
-		GameObject.Find("Weld").AddComponent<Drag>();
+		ready("Weld", weldPos, weldSort);
 		GameManager.Instance.Weld2 = true;
 		downArrow(-3.911281f, 0.8918321f);
 	}
@@ -113,7 +118,7 @@ public class SideParts : RepairLevel
 
 	public void Drill2M()
 	{
-		ready("Drill", drillPos);
+		ready("Drill", drillPos, drillSort);
 		GameManager.Instance.Drill2 = true;
 		downArrow(-4.109968f, 0.8898998f);
 	}
@@ -125,7 +130,7 @@ public class SideParts : RepairLevel
 
 	public void Drill3M()
 	{
-		ready("Drill", drillPos);
+		ready("Drill", drillPos, drillSort);
 		GameManager.Instance.Drill3 = true;
 		downArrow(-4.109968f, 0.8898998f);
 	}
@@ -144,12 +149,13 @@ public class SideParts : RepairLevel
 	}
 
 	/// <summary>
-	/// Puts a tool that lost its Drag when it snapped back at its start and gives it a new Drag,
-	/// which brings a BoxCollider with it. Called while the tool lies idle.
+	/// Puts a tool that lost its Drag when it snapped back at its start and order and gives it a
+	/// new Drag, which brings a BoxCollider with it. Called while the tool lies idle.
 	/// </summary>
-	void ready(string tool, Vector3 pos)
+	void ready(string tool, Vector3 pos, int sort)
 	{
 		GameObject.Find(tool).transform.localPosition = pos;
+		GameObject.Find(tool).GetComponent<tk2dSprite>().SortingOrder = sort;
 		GameObject.Find(tool).AddComponent<Drag>();
 	}
 }
