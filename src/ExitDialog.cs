@@ -3,11 +3,6 @@ using UnityEngine.UI;
 
 public class ExitDialog : MonoBehaviour {
 
-	public ExitDialog()
-    {
-        
-	}
-
     // Update is called once per frame
     private void Update()
     {
