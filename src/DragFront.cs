@@ -169,7 +169,7 @@ public class DragFront : MonoBehaviour
 		Vector3 worldPoint = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		// z is forced to 0 in world space, while the target tests below read localPosition. Moving
 		// a parent of these objects shifts every rectangle with it.
-		transform.gameObject.transform.position = new Vector3(worldPoint.x, worldPoint.y, 0);
+		gameObject.transform.position = new Vector3(worldPoint.x, worldPoint.y, 0);
 
 		if (gameObject.transform.name == "Part1S")
 		{
