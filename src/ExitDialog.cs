@@ -10,7 +10,7 @@ public class ExitDialog : MonoBehaviour {
         // frame.
         if(Input.GetKey(KeyCode.Escape))
         {
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(0f, 0f, 0f), "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+            iTween.MoveTo(gameObject, iTween.Hash("position", Vector3.zero, "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", gameObject));
             GameManager.Instance.b_ExitDialogEnable = true;
         }
     }

@@ -55,7 +55,7 @@ public class Final : MonoBehaviour {
             GameObject.Find("Tyre2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Tyre2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("Tyre6"));
         }
         for (int i = 1; i <= 2; i++) {
-            GameObject.Find("Tyre" + i).transform.Rotate(new Vector3(0, 0, 0));
+            GameObject.Find("Tyre" + i).transform.Rotate(Vector3.zero);
             // Spinning to -1080 degrees (three turns) at speed 200, looping, keeps the wheels
             // turning while the bus moves.
             iTween.RotateTo(GameObject.Find("Tyre" + i), iTween.Hash("z", -1080f, "loopType", iTween.LoopType.loop, "speed", 200f, "easeType", iTween.EaseType.linear));
