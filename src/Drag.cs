@@ -654,7 +654,7 @@ public class Drag : MonoBehaviour
             Cursor.visible = true;
          
                 
-                if (gameObject.transform.name == ("Part1"))
+                if (gameObject.transform.name == "Part1")
                 {
                     // These coordinates point the arrow back at where the pieces start, prompting
                     // the learner to pick the piece up again.
@@ -672,7 +672,7 @@ public class Drag : MonoBehaviour
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-                if (gameObject.transform.name == ("Part2"))
+                if (gameObject.transform.name == "Part2")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.0952f, 1.21748f);
                     gameObject.transform.localPosition = Pos;
@@ -687,7 +687,7 @@ public class Drag : MonoBehaviour
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-                if (gameObject.transform.name == ("Part3"))
+                if (gameObject.transform.name == "Part3")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.0952f, 1.21748f);
                     gameObject.transform.localPosition = Pos;
@@ -710,49 +710,49 @@ public class Drag : MonoBehaviour
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-              if (gameObject.transform.name == ("Part6"))
+              if (gameObject.transform.name == "Part6")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-              if (gameObject.transform.name == ("Part7"))
+              if (gameObject.transform.name == "Part7")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-            if (gameObject.transform.name == ("Part8"))
+            if (gameObject.transform.name == "Part8")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-            if (gameObject.transform.name == ("Part9"))
+            if (gameObject.transform.name == "Part9")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-            if (gameObject.transform.name == ("Part10"))
+            if (gameObject.transform.name == "Part10")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-              if (gameObject.transform.name == ("Part11"))
+              if (gameObject.transform.name == "Part11")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-                 if (gameObject.transform.name == ("Part12"))
+                 if (gameObject.transform.name == "Part12")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
@@ -767,7 +767,7 @@ public class Drag : MonoBehaviour
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-                if (gameObject.transform.name == ("Part13"))
+                if (gameObject.transform.name == "Part13")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
@@ -782,7 +782,7 @@ public class Drag : MonoBehaviour
                     gameObject.GetComponent<tk2dSprite>().SortingOrder = Sort;
                     
                 }
-                if (gameObject.transform.name == ("Part14"))
+                if (gameObject.transform.name == "Part14")
                 {
                     GameObject.Find("SideParts").GetComponent<SideParts>().downArrow(-4.227219f, 1.201225f);
                     gameObject.transform.localPosition = Pos;
