@@ -94,7 +94,7 @@ namespace UnityEngine
 	/// <summary>Position only moves with the parent's position; rotation is kept for its own sake.</summary>
 	public class Transform : Component
 	{
-		Transform up;
+		Transform parentTransform;
 
 		public Vector3 localPosition { get; set; }
 
@@ -102,18 +102,18 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return up == null ? localPosition : up.position + localPosition; }
-			set { localPosition = up == null ? value : value - up.position; }
+			get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
+			set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
 		}
 
 		/// <summary>Setting it keeps the world position.</summary>
 		public Transform parent
 		{
-			get { return up; }
+			get { return parentTransform; }
 			set
 			{
 				Vector3 world = position;
-				up = value;
+				parentTransform = value;
 				position = world;
 			}
 		}
